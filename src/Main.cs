@@ -188,7 +188,7 @@ namespace FreeBulkTexter
                     Directory.CreateDirectory(m_ReportDirectory);
 
                 // Check if empty default report file exists
-                String ReportFile = m_ReportDirectory + "\\" + DEFAULT_REPORT_NAME + ".rpt";
+                String ReportFile = Path.Combine(m_ReportDirectory, DEFAULT_REPORT_NAME + ".rpt");
                 // An empty default report is created so that opening the Reports tab, which reads
                 // this file straight away, never meets a missing file.
                 if (!File.Exists(ReportFile))
@@ -1406,7 +1406,7 @@ namespace FreeBulkTexter
 
                 // The writer is opened in append mode and disposed after each line, so every line
                 // is on disk before the next send starts.
-                using (StreamWriter rpt = new StreamWriter(m_ReportDirectory + "\\" + m_ReportFile, true))
+                using (StreamWriter rpt = new StreamWriter(Path.Combine(m_ReportDirectory, m_ReportFile), true))
                 {
                     // DateTime.Now.ToString() uses the current culture's format. The report reader
                     // splits on commas, so this field and the others are read back by position.
@@ -1432,7 +1432,7 @@ namespace FreeBulkTexter
                 if (!Directory.Exists(m_ReportDirectory))
                     Directory.CreateDirectory(m_ReportDirectory);
 
-                using (StreamWriter rpt = new StreamWriter(m_ReportDirectory + "\\" + m_ReportFile, true))
+                using (StreamWriter rpt = new StreamWriter(Path.Combine(m_ReportDirectory, m_ReportFile), true))
                 {
                     string message = DateTime.Now.ToString() + ",,," + number + "," + status;
                     rpt.WriteLine(message);
@@ -1534,7 +1534,7 @@ namespace FreeBulkTexter
                 // it to the default report.
                 m_ReportFile = m_ReportFiles[cboReport.SelectedIndex];
 
-                using (StreamReader sr = new StreamReader(m_ReportDirectory + "\\" + m_ReportFile))
+                using (StreamReader sr = new StreamReader(Path.Combine(m_ReportDirectory, m_ReportFile)))
                 {
                     // Peek returns -1 at end of stream, so the loop reads every line, including
                     // blank ones, which the inner catch then skips.
@@ -1654,7 +1654,7 @@ namespace FreeBulkTexter
 
             if (dr == DialogResult.Yes)
             {
-                string rptFile = m_ReportDirectory + "\\" + m_ReportFile;
+                string rptFile = Path.Combine(m_ReportDirectory, m_ReportFile);
                 // The default report is truncated rather than deleted, keeping the file that the
                 // constructor and DisplayReports expect to exist.
                 if ((m_ReportFile == (DEFAULT_REPORT_NAME + ".rpt")))
@@ -1679,7 +1679,7 @@ namespace FreeBulkTexter
         /// </summary>
         public void DisplayConfiguration()
         {
-            string configFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\FreeBulkTexter.exe.config";
+            string configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config");
 
             if (!File.Exists(configFile))
             {
@@ -1772,8 +1772,8 @@ namespace FreeBulkTexter
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            string configFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\FreeBulkTexter.exe.config";
-            string backupFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\FreeBulkTexter.exe.config.BU";
+            string configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config");
+            string backupFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config.BU");
 
             try
             {
@@ -1877,7 +1877,7 @@ namespace FreeBulkTexter
         /// </summary>
         public static void WriteSetting(string key, string value)
         {
-            string configFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\FreeBulkTexter.exe.config";
+            string configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config");
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load(configFile);
 
