@@ -34,10 +34,8 @@ namespace FreeBulkTexter.Tests
             DataGridView grid = Get<DataGridView>(main, "dgvContacts");
             Assert.Equal(2, grid.Rows.Count);
 
-            int team = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colContactList"].Value == "Team").Index;
             using (new Dialogs())
-                typeof(Main).GetMethod("dgvContacts_CellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["colDelete"].Index, team) });
+                ClickListButton(main, "colDelete", "Team");
 
             Assert.Equal(new[] { "Club" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colContactList"].Value));
             Assert.Empty(AccessDB.ReadContacts("Team"));

@@ -72,6 +72,19 @@ namespace FreeBulkTexter.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(owner, button), new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Clicks a button column (colSend, colViewEdit, colDelete) of a list's row on the Contact
+        /// Lists tab.
+        /// </summary>
+        protected static void ClickListButton(Main main, string column, string list)
+        {
+            SelectTab(main, "tabContactLists");
+            DataGridView grid = Get<DataGridView>(main, "dgvContacts");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colContactList"].Value == list).Index;
+            typeof(Main).GetMethod("dgvContacts_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(main, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
         protected static void SelectTab(Main main, string tab)
         {
             TabControl tabs = Get<TabControl>(main, "tabMain");
