@@ -442,9 +442,9 @@ namespace FreeBulkTexter
                 this.m_PhoneNumber = txtNumber.Text.Replace("-", "");
 
                 double val = 0;
-                // Rejects input unless the dash-free text parses as a number and the text as typed
-                // is exactly 10 characters; a plain "5551234567" passes both checks.
-                if ((!double.TryParse(m_PhoneNumber, out val)) || txtNumber.Text.Length != 10)
+                // Rejects input unless the dash-free text parses as a number and is exactly 10
+                // characters; "5551234567" and "555-123-4567" both pass.
+                if ((!double.TryParse(m_PhoneNumber, out val)) || m_PhoneNumber.Length != 10)
                 {
                     MessageBox.Show("Phone number must be 10 digits (e.g 5551234567 or 555-123-4567)", "Invalid Phone Number Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

@@ -20,7 +20,8 @@ namespace System.Data.OleDb
         public OleDbConnection(string connectionString)
         {
             Match source = Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
-            Inner = new SqliteConnection("Data Source=" + source.Groups[1].Value.Trim());
+            // Like Jet, opening a file that does not exist fails rather than creating it.
+            Inner = new SqliteConnection("Data Source=" + source.Groups[1].Value.Trim() + ";FailIfMissing=True");
         }
 
         public void Open() { Inner.Open(); }
