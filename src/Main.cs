@@ -1825,6 +1825,9 @@ namespace FreeBulkTexter
                 else
                     FreeBulkTexter.Main.WriteSetting("D247Enabled", "false");
 
+                FreeBulkTexter.Main.WriteSetting("D247AutoUpdate", chkAutoUpdate.Checked ? "true" : "false");
+                FreeBulkTexter.Main.WriteSetting("D247UpdateDays", txtAutoUpdateDays.Text);
+                FreeBulkTexter.Main.WriteSetting("MessageTimeout", txtMessageTimeout.Text);
                 FreeBulkTexter.Main.WriteSetting("Throttle", txtMessageThrottle.Text);
 
                 // Update member variables (if write setting was successful)...

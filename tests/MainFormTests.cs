@@ -45,28 +45,20 @@ namespace FreeBulkTexter.Tests
         public void ConfigurationTab_ListsServersAndFillsFromChoice()
         {
             Main main = OpenMain();
-            string config = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config");
-            File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FreeBulkTexter.exe.config"), config, true);
-            try
-            {
-                SelectTab(main, "tabConfiguration");
-                ComboBox servers = Get<ComboBox>(main, "cboMailServers");
-                Assert.Equal(new[] { "Gmail", "Outlook", "Yahoo", "Other" }, servers.Items.Cast<string>());
+            InstallConfig();
+            SelectTab(main, "tabConfiguration");
+            ComboBox servers = Get<ComboBox>(main, "cboMailServers");
+            Assert.Equal(new[] { "Gmail", "Outlook", "Yahoo", "Other" }, servers.Items.Cast<string>());
 
-                servers.SelectedIndex = 1;
-                Assert.Equal("smtp-mail.outlook.com", Get<TextBox>(main, "txtServerAddress").Text);
-                Assert.Equal("587", Get<TextBox>(main, "txtPort").Text);
-                Assert.True(Get<CheckBox>(main, "chkSSL").Checked);
-                Assert.False(Get<TextBox>(main, "txtServerAddress").Enabled);
+            servers.SelectedIndex = 1;
+            Assert.Equal("smtp-mail.outlook.com", Get<TextBox>(main, "txtServerAddress").Text);
+            Assert.Equal("587", Get<TextBox>(main, "txtPort").Text);
+            Assert.True(Get<CheckBox>(main, "chkSSL").Checked);
+            Assert.False(Get<TextBox>(main, "txtServerAddress").Enabled);
 
-                servers.SelectedIndex = 3;
-                Assert.Equal("", Get<TextBox>(main, "txtServerAddress").Text);
-                Assert.True(Get<TextBox>(main, "txtServerAddress").Enabled);
-            }
-            finally
-            {
-                File.Delete(config);
-            }
+            servers.SelectedIndex = 3;
+            Assert.Equal("", Get<TextBox>(main, "txtServerAddress").Text);
+            Assert.True(Get<TextBox>(main, "txtServerAddress").Enabled);
         }
 
         [Fact]

@@ -51,8 +51,26 @@ namespace FreeBulkTexter.Tests
             return main;
         }
 
+        /// <summary>
+        /// The config file that Main reads and writes beside Application.ExecutablePath (the test
+        /// host under dotnet test): a copy of the shipped one, removed again after the test.
+        /// </summary>
+        protected string InstallConfig()
+        {
+            config = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "FreeBulkTexter.exe.config");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeBulkTexter.exe.config"), config, true);
+            return config;
+        }
+
+        private string config;
+
         public virtual void Dispose()
         {
+            if (config != null)
+            {
+                File.Delete(config);
+                File.Delete(config + ".BU");
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
             Environment.CurrentDirectory = Path.GetTempPath();
