@@ -2079,7 +2079,7 @@ namespace FreeBulkTexter
             {
                 // The query carries the service account name and password as URL parameters, built
                 // from the in-memory settings.
-                url = "https://api.data24-7.com/v/2.0?user=" + m_D247UserName + "&pass=" + m_D247UserPassword + "&api=T";
+                url = Properties.Settings.Default.D247Url + "?user=" + m_D247UserName + "&pass=" + m_D247UserPassword + "&api=T";
                 url += "&p1=" + m_PhoneNumber;
 
                 using (WebClient client = new WebClient())

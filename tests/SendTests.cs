@@ -9,26 +9,9 @@ namespace FreeBulkTexter.Tests
     /// <summary>
     /// Sending a text and sending to a list, against an SMTP listener on this machine.
     /// </summary>
-    public class SendTests : Workspace
+    public class SendTests : MailWorkspace
     {
-        private readonly SmtpListener smtp = new SmtpListener();
-
-        public SendTests()
-        {
-            Setting("ServerName", "Other");
-            Setting("ServerAddress", "127.0.0.1");
-            Setting("Port", smtp.Port.ToString());
-            Setting("EMailAddress", "sender@example.com");
-            Setting("Throttle", "0");
-        }
-
-        public override void Dispose()
-        {
-            smtp.Dispose();
-            base.Dispose();
-        }
-
-        private static string[] Send(Main main, string number, string carrier, string message)
+        internal static string[] Send(Main main, string number, string carrier, string message)
         {
             Get<TextBox>(main, "txtNumber").Text = number;
             Get<ComboBox>(main, "cboCarrierList").Text = carrier;

@@ -112,6 +112,29 @@ namespace FreeBulkTexter.Tests
     }
 
     /// <summary>
+    /// A workspace whose settings send mail to an SMTP listener on this machine.
+    /// </summary>
+    public abstract class MailWorkspace : Workspace
+    {
+        protected readonly SmtpListener smtp = new SmtpListener();
+
+        protected MailWorkspace()
+        {
+            Setting("ServerName", "Other");
+            Setting("ServerAddress", "127.0.0.1");
+            Setting("Port", smtp.Port.ToString());
+            Setting("EMailAddress", "sender@example.com");
+            Setting("Throttle", "0");
+        }
+
+        public override void Dispose()
+        {
+            smtp.Dispose();
+            base.Dispose();
+        }
+    }
+
+    /// <summary>
     /// Answers the modal forms and message boxes that open while it lives, recording their
     /// captions. A handler may act on a form itself and return true; otherwise the form is
     /// answered with the default answer.

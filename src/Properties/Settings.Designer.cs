@@ -72,5 +72,9 @@ namespace FreeBulkTexter.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public string Throttle { get { return ((string)(this["Throttle"])); } }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.data24-7.com/v/2.0")]
+        public string D247Url { get { return ((string)(this["D247Url"])); } }
     }
 }
