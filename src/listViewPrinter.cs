@@ -21,6 +21,10 @@ namespace FreeBulkTexter
         /// </summary>
         private List<string[]> m_Lines = new List<string[]>();
         private int m_NextLine;
+        /// <summary>
+        /// Points in a hundredth of an inch.
+        /// </summary>
+        private const float POINTS = 0.72f;
 
         public listViewPrinter(ListView listView, Point location, bool landscape, bool hasGroups, string title)
         {
@@ -69,19 +73,23 @@ namespace FreeBulkTexter
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            using (Font font = new Font("Arial", 9f))
-            using (Font bold = new Font("Arial", 9f, FontStyle.Bold))
+            // Draw in points on every platform (Mono's printer graphics takes its units as points
+            // whatever its PageUnit says); the list view's widths and the page's margins, in
+            // hundredths of an inch, are scaled to points.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            using (Font font = new Font("Arial", 8f))
+            using (Font bold = new Font("Arial", 8f, FontStyle.Bold))
             using (Font titleFont = new Font("Arial", 12f, FontStyle.Bold))
             {
-                float lineHeight = font.GetHeight(e.Graphics) + 4;
-                float y = m_Location.Y;
-                e.Graphics.DrawString(m_Title, titleFont, Brushes.Black, m_Location.X, y);
+                float lineHeight = font.GetHeight(e.Graphics) + 3;
+                float y = m_Location.Y * POINTS;
+                e.Graphics.DrawString(m_Title, titleFont, Brushes.Black, m_Location.X * POINTS, y);
                 y += 2 * lineHeight;
                 string[] headers = new string[m_ListView.Columns.Count];
                 for (int i = 0; i < headers.Length; i++)
                     headers[i] = m_ListView.Columns[i].Text;
                 y = DrawLine(e.Graphics, headers, bold, y, lineHeight);
-                while (m_NextLine < m_Lines.Count && y + lineHeight <= e.MarginBounds.Bottom)
+                while (m_NextLine < m_Lines.Count && y + lineHeight <= e.MarginBounds.Bottom * POINTS)
                 {
                     string[] line = m_Lines[m_NextLine++];
                     y = DrawLine(e.Graphics, line, line.Length == 1 ? bold : font, y, lineHeight);
@@ -91,17 +99,16 @@ namespace FreeBulkTexter
         }
 
         /// <summary>
-        /// Draws the cells at the list view's column widths, clipped to each column, and returns
-        /// the top of the next line.
+        /// Draws each cell at the start of its column, at the list view's column widths, and
+        /// returns the top of the next line.
         /// </summary>
         private float DrawLine(Graphics graphics, string[] cells, Font font, float y, float lineHeight)
         {
-            float x = m_Location.X;
+            float x = m_Location.X * POINTS;
             for (int i = 0; i < cells.Length; i++)
             {
-                float width = cells.Length == 1 ? graphics.VisibleClipBounds.Width - x : m_ListView.Columns[i].Width;
-                graphics.DrawString(cells[i] ?? "", font, Brushes.Black, new RectangleF(x, y, width, lineHeight));
-                x += width;
+                graphics.DrawString(cells[i] ?? "", font, Brushes.Black, x, y);
+                x += POINTS * m_ListView.Columns[i].Width;
             }
             return y + lineHeight;
         }
