@@ -7,7 +7,6 @@
  */
 using System;
 using System.Data;
-using System.Data.Common;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
