@@ -6,7 +6,6 @@
  */
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace ADOX
@@ -25,8 +24,7 @@ namespace ADOX
 
         public void Create(string connectionString)
         {
-            Match source = Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
-            SqliteConnection connection = new SqliteConnection("Data Source=" + source.Groups[1].Value.Trim());
+            SqliteConnection connection = new SqliteConnection("Data Source=" + System.Data.OleDb.OleDbConnection.DataSource(connectionString));
             connection.Open();
             ActiveConnection = new ADODB.Connection(connection);
         }

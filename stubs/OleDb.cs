@@ -18,9 +18,16 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string connectionString)
         {
-            Match source = Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
             // Like Jet, opening a file that does not exist fails rather than creating it.
-            Inner = new SqliteConnection("Data Source=" + source.Groups[1].Value.Trim() + ";FailIfMissing=True");
+            Inner = new SqliteConnection("Data Source=" + DataSource(connectionString) + ";FailIfMissing=True");
+        }
+
+        /// <summary>
+        /// The file named by a Jet connection string's Data Source.
+        /// </summary>
+        internal static string DataSource(string connectionString)
+        {
+            return Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase).Groups[1].Value.Trim();
         }
 
         public void Open() { Inner.Open(); }
