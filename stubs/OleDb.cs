@@ -3,9 +3,11 @@
  * Linux. Only what src/AccessDB.cs calls is here, and it hands the work on to SQLite through
  * Mono.Data.Sqlite; the file named by the connection string's Data Source is an SQLite file.
  * Jet behaviour that AccessDB relies on is kept: parameters bind by position whatever their
- * names, "DELETE * FROM" works, and whole numbers such as COUNT(*) come back as Int32.
+ * names, "DELETE * FROM" works, whole numbers such as COUNT(*) come back as Int32, reading a
+ * column with no current row throws, and closing a connection closes what was opened on it.
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -15,6 +17,11 @@ namespace System.Data.OleDb
     public class OleDbConnection : IDisposable
     {
         internal SqliteConnection Inner;
+
+        /// <summary>
+        /// The commands and readers made on this connection, in the order made.
+        /// </summary>
+        internal readonly List<IDisposable> Opened = new List<IDisposable>();
 
         public OleDbConnection(string connectionString)
         {
@@ -32,7 +39,17 @@ namespace System.Data.OleDb
 
         public void Open() { Inner.Open(); }
 
-        public void Close() { Inner.Close(); }
+        /// <summary>
+        /// Like Jet, closing the connection also closes the readers and commands still open on it,
+        /// which SQLite would otherwise keep the file open for.
+        /// </summary>
+        public void Close()
+        {
+            for (int i = Opened.Count - 1; i >= 0; i--)
+                Opened[i].Dispose();
+            Opened.Clear();
+            Inner.Close();
+        }
 
         public void Dispose() { Inner.Dispose(); }
     }
@@ -56,17 +73,26 @@ namespace System.Data.OleDb
     {
         internal SqliteCommand Inner;
 
+        private readonly OleDbConnection connection;
+
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             Inner = new SqliteCommand(Regex.Replace(cmdText, @"^\s*DELETE\s+\*\s+FROM", "DELETE FROM", RegexOptions.IgnoreCase), connection.Inner);
             Parameters = new OleDbParameterCollection(Inner);
+            this.connection = connection;
+            connection.Opened.Add(Inner);
         }
 
         public OleDbParameterCollection Parameters { get; private set; }
 
         public int ExecuteNonQuery() { return Inner.ExecuteNonQuery(); }
 
-        public OleDbDataReader ExecuteReader() { return new OleDbDataReader(Inner.ExecuteReader()); }
+        public OleDbDataReader ExecuteReader()
+        {
+            SqliteDataReader reader = Inner.ExecuteReader();
+            connection.Opened.Add(reader);
+            return new OleDbDataReader(reader);
+        }
 
         public void Dispose() { Inner.Dispose(); }
     }
@@ -75,14 +101,19 @@ namespace System.Data.OleDb
     {
         private readonly SqliteDataReader reader;
 
+        private bool onRow;
+
         internal OleDbDataReader(SqliteDataReader reader) { this.reader = reader; }
 
-        public bool Read() { return reader.Read(); }
+        public bool Read() { return onRow = reader.Read(); }
 
         public object this[string name]
         {
             get
             {
+                // Like Jet, reading a column with no current row throws.
+                if (!onRow)
+                    throw new InvalidOperationException("No data exists for the row/column.");
                 object value = reader[name];
                 return value is long ? (object)Convert.ToInt32(value) : value;
             }
