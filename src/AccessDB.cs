@@ -275,6 +275,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("GetContactLists() - Exception: " + ex.Message);
+                CloseDatabase();
                 return null;
             }
         }
@@ -312,6 +313,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("AddContactList() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
 
@@ -356,6 +358,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("DeleteContactList() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
 
@@ -398,6 +401,7 @@ namespace FreeBulkTexter
                 // Logs the failure and returns "", the same value as a list that exists but has no
                 // note.
                 Helpers.ErrorLog("GetNote() - Exception: " + ex.Message);
+                CloseDatabase();
                 return note;
             }
         }
@@ -432,6 +436,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("GetLastUpdate() - Exception: " + ex.Message);
+                CloseDatabase();
                 return note;
             }
         }
@@ -469,6 +474,7 @@ namespace FreeBulkTexter
                 // A failure leaves the contact's two address properties as they were before the
                 // call.
                 Helpers.ErrorLog("GetTextAddresses() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
         /// <summary>
@@ -502,6 +508,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("UpdateTextAddresses() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
         /// <summary>
@@ -533,6 +540,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("UpdateNote() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
         /// <summary>
@@ -565,6 +573,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("UpdateLastSent() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
         /// <summary>
@@ -595,6 +604,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("UpdateLastUpdate() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
         /// <summary>
@@ -636,6 +646,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("AddContact() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
 
@@ -695,6 +706,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("UpdateContact() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
 
@@ -737,6 +749,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("DeleteContact() - Exception: " + ex.Message);
+                CloseDatabase();
             }
         }
 
@@ -784,6 +797,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("DoesListExist() - Exception: " + ex.Message);
+                CloseDatabase();
                 return false;
             }
 
@@ -845,6 +859,7 @@ namespace FreeBulkTexter
             catch (Exception ex)
             {
                 Helpers.ErrorLog("ReadContacts() - Exception: " + ex.Message);
+                CloseDatabase();
                 return null;
             }
         }
