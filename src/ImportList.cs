@@ -141,6 +141,7 @@ namespace FreeBulkTexter
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            base.DialogResult = DialogResult.Cancel;
             base.Close();
         }
 
@@ -194,7 +195,8 @@ namespace FreeBulkTexter
             int totalLines = File.ReadAllLines(m_BrowsePath).Count();
             using (StreamReader sr = new StreamReader(this.m_BrowsePath))
             {
-                while (sr.Peek() >= 0)
+                // Cancel, handled during DoEvents below, stops reading like No in the error box.
+                while (sr.Peek() >= 0 && this.DialogResult != DialogResult.Cancel)
                 {
                     try
                     {
