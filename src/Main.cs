@@ -606,8 +606,8 @@ namespace FreeBulkTexter
             m_ReportFile = DEFAULT_REPORT_NAME + ".rpt";
 
             // Create a message
-            SmtpClient smtpClient;
-            MailMessage msg;
+            SmtpClient smtpClient = null;
+            MailMessage msg = null;
             try
             {
                 Helpers.ErrorLog("DEBUG - SendMessage() - Creating SmtpClient object");
@@ -680,10 +680,6 @@ namespace FreeBulkTexter
                 // message or the timeout or an error ends it.
                 smtpClient.Send(msg);
 
-                // Cleanup
-                msg = null;
-                smtpClient = null;
-
                 // Log the message
                 RptMessage(phoneNumber, "Sent");
                 
@@ -741,6 +737,14 @@ namespace FreeBulkTexter
                 lblMessage.Text = "Exception: " + ex.Message;
                 RptMessage(phoneNumber, "Error: " + ex.Message);
                 return false;
+            }
+            finally
+            {
+                // Cleanup: releases the attachment files and the connection, sent or not.
+                if (msg != null)
+                    msg.Dispose();
+                if (smtpClient != null)
+                    smtpClient.Dispose();
             }
         }
 
@@ -1272,12 +1276,14 @@ namespace FreeBulkTexter
 
             Helpers.ErrorLog("DEBUG - SendMessage() - Sending to address: " + address);
 
+            MailMessage msg = null;
+            SmtpClient smtpClient = null;
             try
             {
                 // Attachment paths that no longer exist are skipped; SMTP settings are applied the
                 // same way as in the single-send overload.
-                MailMessage msg = new MailMessage(m_EMailAddress, address, subject, message);
-                SmtpClient smtpClient = new SmtpClient(m_ServerAddress);
+                msg = new MailMessage(m_EMailAddress, address, subject, message);
+                smtpClient = new SmtpClient(m_ServerAddress);
 
                 foreach (var attachment in lstListAttachments.Items)
                 {
@@ -1304,10 +1310,6 @@ namespace FreeBulkTexter
                 // Blocking send; the report line after it is written only if no exception was
                 // thrown.
                 smtpClient.Send(msg);
-
-                // Cleanup
-                msg = null;
-                smtpClient = null;
 
                 // Log the message
                 RptMessage(contact, "Sent");
@@ -1359,6 +1361,14 @@ namespace FreeBulkTexter
                 Helpers.ErrorLog("SendMessage() - Exception: " + ex.Message);
                 RptMessage(contact, "Error: " + ex.Message);
                 return false;
+            }
+            finally
+            {
+                // Cleanup: releases this contact's attachment files and connection, sent or not.
+                if (msg != null)
+                    msg.Dispose();
+                if (smtpClient != null)
+                    smtpClient.Dispose();
             }
         }
 
