@@ -1114,7 +1114,7 @@ namespace FreeBulkTexter
                     // Stored addresses are reused only when no refresh is due. Either stored
                     // address is copied together with its partner, so both fields are set for
                     // SendMessage's SMS or MMS choice.
-                    if (!needServerLookup && lstAttachments.Items.Count == 0 && !String.IsNullOrEmpty(contact.SMSAddress))
+                    if (!needServerLookup && lstListAttachments.Items.Count == 0 && !String.IsNullOrEmpty(contact.SMSAddress))
                     {
                         // We can just read the SMS address from the database instead of looking it up...
                         m_SMSAddress = contact.SMSAddress;
