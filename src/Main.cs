@@ -1507,8 +1507,8 @@ namespace FreeBulkTexter
                             // The name is padded with dots to 30 characters; cboReport uses a
                             // fixed-width font, so the dates line up in one column.
                             cboReport.Items.Add(name.PadRight(30, '.') + " " + dtStr);
+                            m_ReportFiles.Add(file.Name);
                         }
-                        m_ReportFiles.Add(file.Name);
                     }
                 }
                 // Setting SelectedIndex to 0 fires cboReport_SelectedIndexChanged, which loads the
