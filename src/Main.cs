@@ -562,13 +562,11 @@ namespace FreeBulkTexter
                     rtxMessage.SelectionLength = MAX_MESSAGE - rtxSubject.Text.Length;
                     rtxMessage.SelectionColor = System.Drawing.Color.Black;
                     rtxMessage.SelectionStart = MAX_MESSAGE - rtxSubject.Text.Length;
-                    // In the example, 150 - 160 - 20 = -30 < 0, so the length becomes the whole
-                    // text length; RichTextBox stops a selection at the end of the text, so
-                    // characters 140 to 149 turn red.
-                    if ((rtxMessage.TextLength - MAX_MESSAGE - rtxSubject.Text.Length) < 0)
+                    // In the example, 150 - 160 + 20 = 10, so characters 140 to 149 turn red.
+                    if ((rtxMessage.TextLength - MAX_MESSAGE + rtxSubject.Text.Length) < 0)
                         rtxMessage.SelectionLength = rtxMessage.TextLength;
                     else
-                        rtxMessage.SelectionLength = rtxMessage.TextLength - MAX_MESSAGE - rtxSubject.Text.Length;
+                        rtxMessage.SelectionLength = rtxMessage.TextLength - MAX_MESSAGE + rtxSubject.Text.Length;
                     rtxMessage.SelectionColor = System.Drawing.Color.Red;
                 }
                 else
@@ -968,10 +966,10 @@ namespace FreeBulkTexter
                 rtxListMessage.SelectionLength = MAX_MESSAGE - rtxListSubject.Text.Length;
                 rtxListMessage.SelectionColor = System.Drawing.Color.Black;
                 rtxListMessage.SelectionStart = MAX_MESSAGE - rtxListSubject.Text.Length;
-                if ((rtxListMessage.TextLength - MAX_MESSAGE - rtxListSubject.Text.Length) < 0)
+                if ((rtxListMessage.TextLength - MAX_MESSAGE + rtxListSubject.Text.Length) < 0)
                     rtxListMessage.SelectionLength = rtxListMessage.TextLength;
                 else
-                    rtxListMessage.SelectionLength = rtxListMessage.TextLength - MAX_MESSAGE - rtxListSubject.Text.Length;
+                    rtxListMessage.SelectionLength = rtxListMessage.TextLength - MAX_MESSAGE + rtxListSubject.Text.Length;
                 rtxListMessage.SelectionColor = System.Drawing.Color.Red;
             }
             else
