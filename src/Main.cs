@@ -2087,8 +2087,8 @@ namespace FreeBulkTexter
             {
                 // The query carries the service account name and password as URL parameters, built
                 // from the in-memory settings.
-                url = Properties.Settings.Default.D247Url + "?user=" + m_D247UserName + "&pass=" + m_D247UserPassword + "&api=T";
-                url += "&p1=" + m_PhoneNumber;
+                url = Properties.Settings.Default.D247Url + "?user=" + Uri.EscapeDataString(m_D247UserName) + "&pass=" + Uri.EscapeDataString(m_D247UserPassword) + "&api=T";
+                url += "&p1=" + Uri.EscapeDataString(m_PhoneNumber);
 
                 using (WebClient client = new WebClient())
                 {
