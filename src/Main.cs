@@ -1965,7 +1965,6 @@ namespace FreeBulkTexter
         {
             // Add the carriers... to the carrier drop down lists
             cboCarrierList.Items.Clear();
-            this.m_LastCarrier = "";
             // Domains.cfg is opened relative to the current directory and read to its end.
             using (StreamReader sr = new StreamReader("Domains.cfg"))
             {
@@ -1991,11 +1990,12 @@ namespace FreeBulkTexter
                     catch { }
                 }
             }
-            // With lookups enabled "Auto Lookup" is preselected; otherwise the first carrier is
-            // chosen, and an empty carrier list makes SelectedIndex = 0 throw to the caller.
+            // With lookups enabled "Auto Lookup" is preselected; otherwise the last carrier is kept
+            // when it is still listed, or the first carrier is chosen, and an empty carrier list
+            // makes SelectedIndex = 0 throw to the caller.
             if (m_D247Enabled)
                 cboCarrierList.Text = "Auto Lookup";
-            else if (!String.IsNullOrEmpty(m_LastCarrier))
+            else if (cboCarrierList.Items.Contains(m_LastCarrier))
                 cboCarrierList.Text = m_LastCarrier;
             else
                 cboCarrierList.SelectedIndex = 0;
