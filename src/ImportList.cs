@@ -214,9 +214,9 @@ namespace FreeBulkTexter
                         string Line = sr.ReadLine();
                         // Splits on every comma with no quote handling, so column N in the mapping
                         // is the Nth comma-separated piece. Example: the line "x,y, 123 ,z" with
-                        // Number column "3" gives Contact[2] = " 123 ", which is stored as "123".
-                        string[] Contact = Line.Split(new char[] { ',' });
-                        FreeBulkTexter.Contact newContact = new FreeBulkTexter.Contact();
+                        // Number column "3" gives fields[2] = " 123 ", which is stored as "123".
+                        string[] fields = Line.Split(new char[] { ',' });
+                        Contact newContact = new Contact();
                         newContact.ContactList = this.txtListName.Text;
                         // Each field is read only when its box is checked and its column text is
                         // non-empty. A non-numeric column, a column of 0, or a column past the end
@@ -224,15 +224,15 @@ namespace FreeBulkTexter
                         // line as an error.
                         if (this.chkFirstName.Checked && !string.IsNullOrEmpty(this.txtFirstNameColumn.Text))
                         {
-                            newContact.FirstName = Contact[Convert.ToInt16(this.txtFirstNameColumn.Text) - 1].Trim();
+                            newContact.FirstName = fields[Convert.ToInt16(this.txtFirstNameColumn.Text) - 1].Trim();
                         }
                         if (this.chkLastName.Checked && !string.IsNullOrEmpty(this.txtLastNameColumn.Text))
                         {
-                            newContact.LastName = Contact[Convert.ToInt16(this.txtLastNameColumn.Text) - 1].Trim();
+                            newContact.LastName = fields[Convert.ToInt16(this.txtLastNameColumn.Text) - 1].Trim();
                         }
                         if (this.chkNumber.Checked && !string.IsNullOrEmpty(this.txtNumberColumn.Text))
                         {
-                            newContact.Number = Contact[Convert.ToInt16(this.txtNumberColumn.Text) - 1].Trim();
+                            newContact.Number = fields[Convert.ToInt16(this.txtNumberColumn.Text) - 1].Trim();
                             // Counts the line as having a number whenever the column is mapped,
                             // even if the cell is empty; the SMS and MMS counters below work the
                             // same way.
@@ -240,7 +240,7 @@ namespace FreeBulkTexter
                         }
                         if (this.chkCarrier.Checked && !string.IsNullOrEmpty(this.txtCarrierColumn.Text))
                         {
-                            newContact.Carrier = Contact[Convert.ToInt16(this.txtCarrierColumn.Text) - 1].Trim();
+                            newContact.Carrier = fields[Convert.ToInt16(this.txtCarrierColumn.Text) - 1].Trim();
                             // A carrier is known only on an exact match with an entry from
                             // Domains.cfg; anything else, including an empty cell, counts as new.
                             if (this.m_carriers.Contains(newContact.Carrier))
@@ -254,25 +254,25 @@ namespace FreeBulkTexter
                         }
                         if (this.chkSMSAddress.Checked && !string.IsNullOrEmpty(this.txtSMSAddressColumn.Text))
                         {
-                            newContact.SMSAddress = Contact[Convert.ToInt16(this.txtSMSAddressColumn.Text) - 1].Trim();
+                            newContact.SMSAddress = fields[Convert.ToInt16(this.txtSMSAddressColumn.Text) - 1].Trim();
                             NewRecordWithSMSAddressCount++;
                         }
                         if (this.chkMMSAddress.Checked && !string.IsNullOrEmpty(this.txtMMSAddressColumn.Text))
                         {
-                            newContact.MMSAddress = Contact[Convert.ToInt16(this.txtMMSAddressColumn.Text) - 1].Trim();
+                            newContact.MMSAddress = fields[Convert.ToInt16(this.txtMMSAddressColumn.Text) - 1].Trim();
                             NewRecordWithMMSAddressCount++;
                         }
                         if (this.chkOptional1.Checked && !string.IsNullOrEmpty(this.txtOptional1Column.Text))
                         {
-                            newContact.Optional1 = Contact[Convert.ToInt16(this.txtOptional1Column.Text) - 1].Trim();
+                            newContact.Optional1 = fields[Convert.ToInt16(this.txtOptional1Column.Text) - 1].Trim();
                         }
                         if (this.chkOptional2.Checked && !string.IsNullOrEmpty(this.txtOptional2Column.Text))
                         {
-                            newContact.Optional2 = Contact[Convert.ToInt16(this.txtOptional2Column.Text) - 1].Trim();
+                            newContact.Optional2 = fields[Convert.ToInt16(this.txtOptional2Column.Text) - 1].Trim();
                         }
                         if (this.chkOptional3.Checked && !string.IsNullOrEmpty(this.txtOptional3Column.Text))
                         {
-                            newContact.Optional3 = Contact[Convert.ToInt16(this.txtOptional3Column.Text) - 1].Trim();
+                            newContact.Optional3 = fields[Convert.ToInt16(this.txtOptional3Column.Text) - 1].Trim();
                         }
                         // If saving throws, RecordsAdded and the totals stay unchanged for this
                         // line.
@@ -316,8 +316,8 @@ namespace FreeBulkTexter
                     try
                     {
                         string Line = sr.ReadLine();
-                        string[] Carrier = Line.Split(new char[] { ',' });
-                        this.m_carriers.Add(Carrier[0].Trim());
+                        string[] fields = Line.Split(new char[] { ',' });
+                        this.m_carriers.Add(fields[0].Trim());
                     }
                     catch
                     {
