@@ -411,7 +411,7 @@ namespace FreeBulkTexter
         /// </summary>
         public static String GetLastUpdate(string contactList)
         {
-            string note = "";
+            string lastUpdate = "";
             try
             {
                 if (OpenDatabase())
@@ -423,21 +423,21 @@ namespace FreeBulkTexter
                     results.Read();
                     // LastUpdate is a text column, so the value comes back exactly as
                     // UpdateLastUpdate stored it.
-                    note = results["LastUpdate"].ToString();
+                    lastUpdate = results["LastUpdate"].ToString();
                     results.Close();
                     CloseDatabase();
-                    return note;
+                    return lastUpdate;
                 }
                 else
                 {
-                    return note;
+                    return lastUpdate;
                 }
             }
             catch (Exception ex)
             {
                 Helpers.ErrorLog("GetLastUpdate() - Exception: " + ex.Message);
                 CloseDatabase();
-                return note;
+                return lastUpdate;
             }
         }
         /// <summary>
