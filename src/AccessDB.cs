@@ -247,7 +247,6 @@ namespace FreeBulkTexter
             try
             { 
                 System.Data.DataSet ds = new System.Data.DataSet();
-                OleDbDataAdapter da = new OleDbDataAdapter();
                 // The query needs the connection that OpenDatabase stores in cn, so it runs only
                 // after the open succeeds.
                 if (OpenDatabase())

@@ -930,8 +930,7 @@ namespace FreeBulkTexter
         /// </summary>
         private void DisplayLists()
         {
-            DataSet ds = new DataSet();
-            ds = AccessDB.GetContactLists();
+            DataSet ds = AccessDB.GetContactLists();
             this.dgvContacts.DataSource = ds.Tables[0];
         }
 
@@ -1107,7 +1106,7 @@ namespace FreeBulkTexter
                     lblListMessage.Refresh();
                     // Percent done, rounded with Math.Round's default to-even rule: 1 of 8 gives
                     // 12.5, shown as 12; 3 of 8 gives 37.5, shown as 38.
-                    pbProgress.Value = (int)Math.Round((((double)count) / ((double)m_Contacts.Count)) * 100.0, 0);
+                    pbProgress.Value = (int)Math.Round((double)count / m_Contacts.Count * 100.0, 0);
 
                     // Stored addresses are reused only when no refresh is due. Either stored
                     // address is copied together with its partner, so both fields are set for
@@ -1378,8 +1377,7 @@ namespace FreeBulkTexter
         private void LoadContacts(string contactList)
         {
             m_Contacts.Clear();
-            List<Contact> contacts = new List<Contact>();
-            contacts = AccessDB.ReadContacts(contactList);
+            List<Contact> contacts = AccessDB.ReadContacts(contactList);
 
             for (int i = 0; i < contacts.Count; i++)
             {

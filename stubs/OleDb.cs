@@ -126,8 +126,6 @@ namespace System.Data.OleDb
     {
         private readonly OleDbCommand command;
 
-        public OleDbDataAdapter() { }
-
         public OleDbDataAdapter(OleDbCommand selectCommand) { command = selectCommand; }
 
         public int Fill(DataSet dataSet)
