@@ -35,12 +35,12 @@ namespace FreeBulkTexter
         {
             if (string.IsNullOrEmpty(this.txtListName.Text))
             {
-                MessageBox.Show("Please enter a name for the contact list.", "Missing Contact List Name", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Please enter a name for the contact list.", "Missing Contact List Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (AccessDB.DoesListExist(this.txtListName.Text))
             {
-                MessageBox.Show("This contact list already exists", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("This contact list already exists", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             AccessDB.AddContactList(this.txtListName.Text, this.txtNote.Text);

@@ -154,22 +154,22 @@ namespace FreeBulkTexter
         {
             if (string.IsNullOrEmpty(this.m_BrowsePath))
             {
-                MessageBox.Show("Please select a file to import", "No Import File Selected", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Please select a file to import", "No Import File Selected", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (!File.Exists(this.m_BrowsePath))
             {
-                MessageBox.Show("The import file was not found: " + m_BrowsePath, "Import File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("The import file was not found: " + m_BrowsePath, "Import File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (AccessDB.DoesListExist(this.txtListName.Text))
             {
-                MessageBox.Show("This contact list already exists", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("This contact list already exists", "File Exists", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (string.IsNullOrEmpty(this.txtListName.Text))
             {
-                MessageBox.Show("Please enter a name for the contact list.", "Missing Contact List Name", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Please enter a name for the contact list.", "Missing Contact List Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             lblMessage.Visible = true;
